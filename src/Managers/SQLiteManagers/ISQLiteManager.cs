@@ -1,0 +1,6 @@
+namespace Garretor.Dispenser.Managers.SQLiteManagers
+{
+    public interface ISQLiteManager<T>
+    {
+    }
+}
